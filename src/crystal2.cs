@@ -1,0 +1,39 @@
+using UnityEngine;
+
+[System.Serializable]
+public class crystal2 : MonoBehaviour {
+
+	public int health = 250;
+	public AudioClip clip;
+    
+     void  Update (){
+        // At zero it takes 500 from the boss. Because Destroy removes the crystal at the end of
+        // this frame, the boss is hit only once.
+        if (health <= 0)
+        {
+           
+             ( (beholderAI) GameObject.Find("BeholderBoss").GetComponent(typeof(beholderAI))).health = ( (beholderAI) GameObject.Find("BeholderBoss").GetComponent(typeof(beholderAI))).health - 500;
+        
+        
+        Death();
+        }
+    } 
+    
+    
+    public void ApplyDamage(int damage) {
+	
+   audio.Play();
+      // Health may drop below zero, which the <= check still catches.
+      health -= damage;
+   
+	}
+        	
+	public void Death () {
+	 
+ 	 audio.PlayOneShot(clip);
+ 	 
+     
+     Destroy(gameObject);
+    	
+	}
+}

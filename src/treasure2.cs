@@ -1,0 +1,17 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class treasure2 : MonoBehaviour
+{
+    public AudioClip clip;
+    void OnTriggerEnter(Collider other)
+    {
+        // Collected on touch by anything tagged Player, with the clip at 0.4 volume.
+        if(other.gameObject.tag=="Player")
+        {
+            audio.PlayOneShot(clip,0.4f);
+            UnityEngine.Object.Destroy(gameObject);
+        }
+    }
+}
