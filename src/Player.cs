@@ -191,7 +191,7 @@ public class Player : MonoBehaviour
             curWeapon.SetActive(false);
             weaponHide = 1;
         }
-        if (weaponHide == 1 && Input.GetKeyDown(KeyCode.R))
+        else if (weaponHide == 1 && Input.GetKeyDown(KeyCode.R))
         {
             weapon = 1;
             curWeapon.SetActive(true);

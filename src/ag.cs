@@ -53,7 +53,7 @@ public GameObject curTorch;
     
     void SetUnderwater () {
 curTorch.SetActive(false);
-    RenderSettings.fogColor = currentFog;
+    RenderSettings.fogColor = underwaterColor;
 	
     RenderSettings.fogDensity = 0.02f;
     

@@ -44,9 +44,8 @@ public class sprintingS : MonoBehaviour
             move = crchSpeed + 0.5f;
         }
         float newHeight = height;
-        // Because && binds before ||, right shift sprints without the grounded check. Only left
-        // shift needs the player grounded.
-        if (ch.isGrounded && Input.GetKey("left shift") || Input.GetKey("right shift"))
+        // Either shift key sprints, and only while the player is grounded.
+        if (ch.isGrounded && (Input.GetKey("left shift") || Input.GetKey("right shift")))
         {
             if(transform.position.y <= 2 && Application.loadedLevelName == "level2")
                 move = crchSpeed + 0.5f;
