@@ -51,6 +51,21 @@ public abstract class SceneTest
         return player;
     }
 
+    /// The player as the levels hold it: the Player script with its HUD, messages and held sword.
+    protected static Player Hero(float x = 0, float y = 0, float z = 0)
+    {
+        var sword = Obj("Medieval Sward");
+        sword.AddComponent<Animation>();
+        Obj("crosshair").AddComponent<GUITexture>();
+        Obj("crouching").AddComponent<GUITexture>();
+        var hero = PlayerObject(x, y, z).AddComponent<Player>();
+        hero.mapMsg = Message("map");
+        hero.invMsg = Message("inventory");
+        hero.curWeapon = sword;
+        hero.sound = Clip("death");
+        return hero;
+    }
+
     protected static GUIText Message(string name = "message")
     {
         var text = Obj(name).AddComponent<GUIText>();
