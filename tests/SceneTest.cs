@@ -66,6 +66,21 @@ public abstract class SceneTest
         return hero;
     }
 
+    /// "Cube Enemy" to "Cube Enemy5" with their AI scripts chasing the target, at x.
+    protected static (AISimple, AI2Simple, AI3Simple, AI4Simple, AI5Simple) Enemies(Transform target, float x)
+    {
+        T Enemy<T>(string name) where T : Component
+        {
+            var o = Obj(name, x);
+            o.AddComponent<Renderer>();
+            var ai = o.AddComponent<T>();
+            typeof(T).GetField("Target").SetValue(ai, target);
+            return ai;
+        }
+        return (Enemy<AISimple>("Cube Enemy"), Enemy<AI2Simple>("Cube Enemy2"), Enemy<AI3Simple>("Cube Enemy3"),
+            Enemy<AI4Simple>("Cube Enemy4"), Enemy<AI5Simple>("Cube Enemy5"));
+    }
+
     protected static GUIText Message(string name = "message")
     {
         var text = Obj(name).AddComponent<GUIText>();
