@@ -81,6 +81,31 @@ public abstract class SceneTest
             Enemy<AI4Simple>("Cube Enemy4"), Enemy<AI5Simple>("Cube Enemy5"));
     }
 
+    /// The player with "Main Camera" as its child, picking with MeleeSystem1 along +z.
+    protected static GameObject Picker()
+    {
+        var player = PlayerObject();
+        var camera = Obj("Main Camera");
+        camera.transform.parent = player.transform;
+        camera.AddComponent<MeleeSystem1>();
+        return player;
+    }
+
+    protected static T Pickup<T>(float z = 2) where T : Component
+    {
+        var o = Obj("pickup", 0, 0, z);
+        o.AddComponent<Collider>();
+        var pickup = o.AddComponent<T>();
+        typeof(T).GetField("clip").SetValue(pickup, Clip("pickup"));
+        return pickup;
+    }
+
+    protected static void Pick()
+    {
+        EngineHost.Frame("Interact");
+        EngineHost.Frame();
+    }
+
     protected static GUIText Message(string name = "message")
     {
         var text = Obj(name).AddComponent<GUIText>();
