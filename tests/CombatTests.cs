@@ -49,7 +49,7 @@ public class CombatTests : SceneTest
         player.transform.position = new Vector3(15, 0, 0);
         EngineHost.Frame();
         Assert.All(cubes, c => Assert.Equal(Color.yellow, c.renderer.material.color));
-        Assert.All(cubes, c => Assert.True(c.transform.forward.x > 0.05f && c.transform.position == Vector3.zero));
+        Assert.All(cubes, c => Assert.True(c.transform.forward.x > 0.05f && c.transform.position == new Vector3(0, 0, 0)));
         player.transform.position = new Vector3(0, 0, 5);
         foreach (var c in cubes) c.transform.rotation = Quaternion.identity;
         EngineHost.Frame();

@@ -108,7 +108,6 @@ namespace UnityEngine
         public GameObject gameObject { get; internal set; }
         internal override bool Dead => destroyed || gameObject.Dead;
         public Transform transform => gameObject.transform;
-        public string tag { get => gameObject.tag; set => gameObject.tag = value; }
 
         public bool CompareTag(string tag) => gameObject.tag == tag;
         public T GetComponent<T>() where T : Component => gameObject.GetComponent<T>();
