@@ -16,8 +16,7 @@ public class PickupTests : SceneTest
         var types = new[] { typeof(pickUp), typeof(pickup2_101), typeof(puckup3_101), typeof(pickup4_101), typeof(pickup5_101), typeof(pickup6_101), typeof(pickup7) };
         for (int i = 0; i < types.Length; i++)
         {
-            var pickup = (Component)typeof(SceneTest).GetMethod(nameof(Pickup), System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
-                .MakeGenericMethod(types[i]).Invoke(null, new object[] { 2f });
+            var pickup = Pickup(types[i]);
             Pick();
             Assert.True(pickup == null);
             Assert.True((bool)typeof(Player).GetField("goodie" + (i + 1)).GetValue(null));
@@ -131,8 +130,8 @@ public class PickupTests : SceneTest
         GUIText shown = null;
         for (int i = 0; i < passages.Length; i++)
         {
-            var passage = Trigger<Collider>("passage", i * 10, 500);
-            var script = passage.gameObject.AddComponent(passages[i].type);
+            var script = Trigger(passages[i].type, "passage", i * 10, 500);
+            var passage = script.gameObject;
             var message = Message();
             script.GetType().GetField("theGuiObject")?.SetValue(script, message);
             MoveTo(player, i * 10, 500);

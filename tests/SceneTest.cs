@@ -33,12 +33,15 @@ public abstract class SceneTest
     }
 
     /// A trigger box holding the script, with an AudioSource for the scripts that sound.
-    protected static T Trigger<T>(string name, float x, float y = 0, float z = 0) where T : Component
+    protected static T Trigger<T>(string name, float x, float y = 0, float z = 0) where T : Component =>
+        (T)Trigger(typeof(T), name, x, y, z);
+
+    protected static Component Trigger(Type script, string name, float x, float y = 0, float z = 0)
     {
         var o = Obj(name, x, y, z);
         o.AddComponent<Collider>().isTrigger = true;
         o.AddComponent<AudioSource>();
-        return o.AddComponent<T>();
+        return o.AddComponent(script);
     }
 
     /// "Player", tagged Player, with a CharacterController as its collider.
@@ -91,12 +94,14 @@ public abstract class SceneTest
         return player;
     }
 
-    protected static T Pickup<T>(float z = 2) where T : Component
+    protected static T Pickup<T>(float z = 2) where T : Component => (T)Pickup(typeof(T), z);
+
+    protected static Component Pickup(Type script, float z = 2)
     {
         var o = Obj("pickup", 0, 0, z);
         o.AddComponent<Collider>();
-        var pickup = o.AddComponent<T>();
-        typeof(T).GetField("clip").SetValue(pickup, Clip("pickup"));
+        var pickup = o.AddComponent(script);
+        script.GetField("clip").SetValue(pickup, Clip("pickup"));
         return pickup;
     }
 

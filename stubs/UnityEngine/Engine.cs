@@ -30,11 +30,17 @@ namespace UnityEngine
             foreach (var b in Behaviours()) if (b && b.gameObject.activeInHierarchy) b.Call(message);
         }
 
-        internal static void Reset()
+        /// Every object goes, and with them their pending destroys and coroutines.
+        static void EmptyWorld()
         {
             foreach (var o in Objects.ToList()) Kill(o);
             Destroys.Clear();
             Coroutines.Clear();
+        }
+
+        internal static void Reset()
+        {
+            EmptyWorld();
             Drawn.Clear();
             Scenes.Clear();
             Physics.Reset();
@@ -104,9 +110,7 @@ namespace UnityEngine
 
         static void Load(string name)
         {
-            foreach (var o in Objects.ToList()) Kill(o);
-            Destroys.Clear();
-            Coroutines.Clear();
+            EmptyWorld();
             PendingLoad = null;
             Application.loadedLevelName = name;
             Application.loadedLevel = Scenes.FindIndex(s => s.name == name);
