@@ -52,6 +52,16 @@ public class MovementTests : SceneTest
         Assert.True(motor.jumping.enabled);
         Assert.False(sprint.crIcon.activeSelf);
 
+        // Without the torch, as Player.Start leaves level2, letting go of W throws at the torch's
+        // animation after stopping the breath; the engine logs it and the next frame runs.
+        GameObject.Find("Torch").SetActive(false);
+        sprint.sprintBreath.Play();
+        EngineHost.Frame("w");
+        EngineHost.Frame();
+        Assert.False(sprint.sprintBreath.isPlaying);
+        EngineHost.Frame("w", "left shift");
+        Assert.Equal(6f, motor.movement.maxForwardSpeed);
+
         MoveTo(sprint.gameObject, 0, 1);
         Assert.Equal(3f, motor.movement.maxForwardSpeed);
     }

@@ -6,7 +6,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 
 namespace UnityEngine
 {
@@ -149,7 +148,8 @@ namespace UnityEngine
         }
 
         /// Calls the named method, public or not, with value where it takes a parameter; one that
-        /// returns IEnumerator is started as a coroutine. False where there is no such method.
+        /// returns IEnumerator is started as a coroutine. False where there is no such method. What
+        /// the method throws goes to the log, and the rest goes on.
         internal bool Call(string methodName, object value = null)
         {
             var m = GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
@@ -164,10 +164,12 @@ namespace UnityEngine
             }
             catch (TargetInvocationException e)
             {
-                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                Log(methodName, e.InnerException);
             }
             return true;
         }
+
+        internal void Log(string methodName, Exception e) => Console.Error.WriteLine($"{GetType().Name}.{methodName}: {e.Message}");
     }
 
     public sealed class Coroutine
@@ -187,13 +189,19 @@ namespace UnityEngine
 
         internal bool Ready => wait is WaitForSeconds ? Time.time >= resumeAt : wait is Coroutine c ? c.done : Engine.FrameCount > frame;
 
+        /// A step that throws goes to the log and ends the coroutine.
         internal void Step()
         {
-            if (!routine.MoveNext())
+            try
             {
-                done = true;
-                return;
+                done = !routine.MoveNext();
             }
+            catch (Exception e)
+            {
+                owner.Log(routine.GetType().Name, e);
+                done = true;
+            }
+            if (done) return;
             wait = routine.Current;
             frame = Engine.FrameCount;
             if (wait is WaitForSeconds w) resumeAt = Time.time + w.seconds;
