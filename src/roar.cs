@@ -4,9 +4,10 @@ using UnityEngine;
 [Serializable]
 public class roar : MonoBehaviour
 {
+    public AudioClip clip;
+
     void Roar()
     {
-        AudioClip clip = null;
         audio.clip = clip;
         audio.Play();
     }

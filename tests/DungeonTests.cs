@@ -157,14 +157,14 @@ public class DungeonTests : SceneTest
         beast.AddComponent<howl>();
         beast.AddComponent<ready>();
         beast.AddComponent<sitCor>();
-        beast.AddComponent<roar>();
+        var roarClip = beast.AddComponent<roar>().clip = Clip("roar");
         EngineHost.Frame();
         Assert.Equal((WrapMode.Loop, 1.05f), (beast.animation["gethit"].wrapMode, beast.animation["gethit"].speed));
         Assert.True(beast.animation.IsPlaying("waitingforbattle"));
         Assert.Equal(WrapMode.Loop, beast.animation["waitingforbattle"].wrapMode);
         Assert.Equal(WrapMode.Loop, beast.animation["sit_idle"].wrapMode);
         beast.SendMessage("Roar");
-        Assert.True(beast.audio.isPlaying);
+        Assert.True(beast.audio.isPlaying && beast.audio.clip == roarClip);
 
         var falling = Prop("falling").audio;
         var breath = Prop("GameObject").audio;

@@ -46,7 +46,7 @@ public class MenuTests : SceneTest
         var roll = credits.AddComponent<credsmain>();
         Player.glory = 30;
         EngineHost.Frame();
-        Assert.StartsWith("Hero's Story", text.text);
+        Assert.Contains("Thanks for playing!", text.text);
         Assert.False(Drew("Glory: 30"));
 
         Player.weapon = 1;
