@@ -65,7 +65,10 @@ static class Program
     {
         var menu = Obj("menu");
         menu.AddComponent<AudioSource>();
-        menu.AddComponent<gui>().playBtn = Obj("playBtn");
+        var playBtn = Obj("playBtn");
+        playBtn.AddComponent<playGame>();
+        menu.AddComponent<gui>().playBtn = playBtn;
+        Obj("loading").AddComponent<loading102>();
     }
 
     static void Credits()
@@ -77,6 +80,7 @@ static class Program
 
     static void Level1()
     {
+        Obj("loading").AddComponent<loading102>();
         var click = new AudioClip { name = "click", length = 0.5f };
         Solid<pickSword>("sword", 0, 1, 5).clip = click;
         Solid<pickupkeu22>("key", 0, 1, 8).clip = click;

@@ -6,18 +6,27 @@ public class MenuTests : SceneTest
     [Fact]
     public void J1_MainMenu()
     {
-        EngineHost.Scenes(("main_menu", () => { }), ("credits", () => { }));
-        var playBtn = Obj("playBtn");
-        var menu = Obj("menu");
-        menu.AddComponent<AudioSource>();
-        menu.AddComponent<gui>().playBtn = playBtn;
+        GameObject playBtn = null;
+        EngineHost.Scenes(("main_menu", () =>
+        {
+            playBtn = Obj("playBtn");
+            playBtn.AddComponent<playGame>();
+            var menu = Obj("menu");
+            menu.AddComponent<AudioSource>();
+            menu.AddComponent<gui>().playBtn = playBtn;
+        }), ("credits", () => { }), ("level1", () => Obj("loading").AddComponent<loading102>()));
+        Application.LoadLevel("main_menu");
+        EngineHost.Frame();
         EngineHost.Frame();
         Assert.True(Drew("SETTINGS") && !Drew("Volume"));
 
         EngineHost.Click("SETTINGS");
         EngineHost.Frame();
         Assert.False(playBtn.activeSelf);
-        Assert.True(Drew("Volume") && Drew("Graphics") && Drew("Good"));
+        Assert.True(Drew("Volume") && Drew("Graphics") && Drew("Good") && !Drew("PLAY"));
+        EngineHost.Click("PLAY");
+        Assert.Equal("main_menu", Application.loadedLevelName);
+        Assert.False(loading102.loading_on);
         EngineHost.Slider = 0.25f;
         EngineHost.Frame();
         Assert.Equal(0.25f, AudioListener.volume);
@@ -35,6 +44,15 @@ public class MenuTests : SceneTest
         Assert.True(EngineHost.QuitCalled);
         EngineHost.Click("CREDITS");
         Assert.Equal("credits", Application.loadedLevelName);
+
+        Application.LoadLevel("main_menu");
+        EngineHost.Frame();
+        EngineHost.Click("PLAY");
+        Assert.Equal("level1", Application.loadedLevelName);
+        EngineHost.Frame();
+        Assert.True(Drew("Loading..."));
+        EngineHost.Frame();
+        Assert.False(Drew("Loading..."));
     }
 
     [Fact]
