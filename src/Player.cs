@@ -157,6 +157,7 @@ public class Player : MonoBehaviour
             var player5 = GameObject.Find("Player");
             player5.transform.localPosition
                 = new UnityEngine.Vector3(-2.2f, 27.03f, 5f);
+            spawn = 0;
         }
         if (spawn == 7)
         {

@@ -20,10 +20,10 @@ public class Skeleton2AI : MonoBehaviour
 		health -= damage;
 	}
 	/// <summary>
-	/// Runs every Update while health is at or below zero until the delayed destroy, so these steps
-	/// repeat each frame.
+	/// Runs once: it turns this script off, so these steps do not repeat until the delayed destroy.
 	/// </summary>
 	void  Death(){
+		enabled = false;
 		// Turn off aggro
 		AI2Simple aiScript = (AI2Simple)GameObject.Find("Cube Enemy2").GetComponent(typeof(AI2Simple));
 		aiScript.aggro = false;

@@ -5,16 +5,20 @@ public class Underwater2 : MonoBehaviour {
 
     public int underwaterLevel = 30;
     /// <summary>
-    /// Captured once when the component is created, so the above-water branch restores the scene's
-    /// starting fog and skybox.
+    /// Captured once in Start, so the above-water branch restores the scene's starting fog and
+    /// skybox.
     /// </summary>
-    private bool defaultFog = RenderSettings.fog;
-    private Color defaultFogColor = RenderSettings.fogColor;
-    private float defaultFogDensity = RenderSettings.fogDensity;
-    private Material defaultSkybox = RenderSettings.skybox;
+    private bool defaultFog;
+    private Color defaultFogColor;
+    private float defaultFogDensity;
+    private Material defaultSkybox;
     public Material noSkybox;
 
     void Start(){
+        defaultFog = RenderSettings.fog;
+        defaultFogColor = RenderSettings.fogColor;
+        defaultFogDensity = RenderSettings.fogDensity;
+        defaultSkybox = RenderSettings.skybox;
         camera.backgroundColor =new Color (0, 0.4f, 0.7f, 1); 
    
     }

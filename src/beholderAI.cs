@@ -94,7 +94,8 @@ public class beholderAI : MonoBehaviour {
 	}
 	
 	public void Death () {
-	 
+	 // Turning this script off stops Update, so the death steps above run once.
+	 enabled = false;
  	 
  	 GameObject.Find("Boss").animation.Play(animDie.name, PlayMode.StopAll);
      

@@ -27,7 +27,7 @@ public class crystal1 : MonoBehaviour {
         	
 	public void Death () {
 	 
- 	 audio.PlayOneShot(clip);
+ 	 AudioSource.PlayClipAtPoint(clip, transform.position);
  	 
      
      Destroy(gameObject);

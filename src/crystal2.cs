@@ -30,7 +30,7 @@ public class crystal2 : MonoBehaviour {
         	
 	public void Death () {
 	 
- 	 audio.PlayOneShot(clip);
+ 	 AudioSource.PlayClipAtPoint(clip, transform.position);
  	 
      
      Destroy(gameObject);

@@ -23,7 +23,7 @@ health -= damage;
 }
 
 public virtual void Death () {
-audio.PlayOneShot (clip);
+AudioSource.PlayClipAtPoint (clip, transform.position);
 GameObject.Destroy (gameObject);
 }
 

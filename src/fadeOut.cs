@@ -10,9 +10,10 @@ public class fadeOut : MonoBehaviour {
 	private int fadeDir = -1;
 
 	public virtual void OnGUI () {
-		// Starts opaque and fades toward clear; at fadeSpeed 0.1 a full fade takes 10 seconds.
-		// Clamp01 keeps alpha within 0 to 1.
-		alpha += fadeDir*fadeSpeed*Time.deltaTime;
+		// Starts opaque and fades toward clear, once a frame on repaint; at fadeSpeed 0.1 a full
+		// fade takes 10 seconds. Clamp01 keeps alpha within 0 to 1.
+		if (Event.current.type == EventType.Repaint)
+			alpha += fadeDir*fadeSpeed*Time.deltaTime;
 		alpha = Mathf.Clamp01(alpha);
 		Color temp = GUI.color;
 		temp.a = alpha;

@@ -30,8 +30,8 @@ public class paper1 : MonoBehaviour
         {
             GUI.Label(new Rect((float)(Screen.width / 2 - 75), (float)(Screen.height - 100), (float)150, (float)30), "Press 'E' to interact");
             // Only the first read awards 15 glory and sets readed; later presses show the note
-            // again without any reward.
-            if (Input.GetKeyDown(KeyCode.E) && !readed)
+            // again without any reward. A press is handled on the frame's repaint alone.
+            if (Input.GetKeyDown(KeyCode.E) && !readed && Event.current.type == EventType.Repaint)
             {
                 audio.PlayOneShot(clip, 0.5f);
                 theGuiObject.enabled = true;
@@ -39,7 +39,7 @@ public class paper1 : MonoBehaviour
                 Player.glory = Player.glory + 15;
                 readed = true;
             }
-            else if (Input.GetKeyDown(KeyCode.E) && readed == flag)
+            else if (Input.GetKeyDown(KeyCode.E) && readed == flag && Event.current.type == EventType.Repaint)
             {
                 audio.PlayOneShot(clip, 0.5f);
                 theGuiObject.enabled = true;

@@ -6,9 +6,10 @@ public class playerSpawn : MonoBehaviour
 {
     [NonSerialized]
     public static int spawnPoint = 0;
-    public GameObject otherGameObject = GameObject.Find("Player");
+    public GameObject otherGameObject;
     void Start()
     {
+        otherGameObject = GameObject.Find("Player");
         // Each branch moves the player to a fixed local position and resets spawnPoint to 0, so it
         // applies once per load.
         if(spawnPoint == 1)

@@ -8,8 +8,7 @@ public class skeleton3AI : MonoBehaviour {
 	public AudioClip clip;
 	
 	public virtual void Update () {
-		// Death runs every frame while health is at or below zero, and each run issues its Destroy
-		// calls again.
+		// Death runs once health is at or below zero: it turns this script off.
 		if (health <= 0) Death ();
 	} 
 
@@ -20,6 +19,7 @@ public class skeleton3AI : MonoBehaviour {
 	}
 
 	public virtual void Death () {
+		enabled = false;
 		((AI3Simple)GameObject.Find("Cube Enemy3").GetComponent(typeof(AI3Simple))).aggro = false;
 		GameObject.Find("skeletonNormal3").animation.Play(animDie.name, PlayMode.StopAll);
 		// Delayed by the clip length so the death animation finishes first.

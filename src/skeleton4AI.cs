@@ -23,11 +23,12 @@ public class skeleton4AI : MonoBehaviour
 	public AnimationClip animDie;
 	public AudioClip clip;
 	/// <summary>
-	/// Runs every frame while health is at or below zero until the object is destroyed, so the die
-	/// animation restarts each frame. The delayed Destroy is scheduled again each frame too.
+	/// Runs once health is at or below zero: it turns this script off, so the die animation and the
+	/// delayed Destroy start once.
 	/// </summary>
 	public virtual void Death ()
 	{
+		enabled = false;
 		((AI4Simple)(GameObject.Find("Cube Enemy4").GetComponent(typeof(AI4Simple)))).aggro = false;
 		
 		GameObject.Find("skeletonNormal4").animation.Play( animDie.name , PlayMode.StopAll);

@@ -22,11 +22,11 @@ public class skeleton5AI : MonoBehaviour
 	public AnimationClip animDie;
 	public AudioClip clip;
 	/// <summary>
-	/// Called every frame while health is at or below zero, so the gear lookups after the first
-	/// pass find nothing to destroy.
+	/// Called once health is at or below zero: it turns this script off.
 	/// </summary>
 	public virtual void Death ()
 	{
+		enabled = false;
 		((AI5Simple)(GameObject.Find("Cube Enemy5").GetComponent(typeof(AI5Simple)))).aggro = false;
 		
 		GameObject.Find("skeletonNormal5").animation.Play( animDie.name , PlayMode.StopAll);

@@ -21,11 +21,11 @@ public class skeletonAI : MonoBehaviour
         health -= damage;
     }
     /// <summary>
-    /// Runs every Update while health stays at or below zero, until the delayed destroy removes
-    /// this object.
+    /// Runs once: it turns this script off, and the delayed destroy removes this object.
     /// </summary>
     void Death()
     {
+        enabled = false;
         // Turn off aggro
         AISimple aiScript = (AISimple)GameObject.Find("Cube Enemy").GetComponent(typeof(AISimple));
         aiScript.aggro = false;

@@ -52,9 +52,9 @@ public class sprintingS : MonoBehaviour
             else
                 move = runSpeed;
             GameObject.Find("Player").audio.pitch = 1;
-            // Starts another drain coroutine on every frame shift is held. Each one loops until
-            // drainStam goes false.
-            StartCoroutine(DrainStamina());
+            // Starts the drain coroutine unless one is running. It loops until drainStam goes false.
+            if (!drainStam)
+                StartCoroutine(DrainStamina());
         }
         // Checked after sprint, so crouch overrides the speed when both keys are held.
         if ((Input.GetKey("left ctrl")|Input.GetKey("right ctrl")))
@@ -113,8 +113,8 @@ public class sprintingS : MonoBehaviour
             GameObject.Find("Torch").animation.Play("torch-run");
             GameObject.Find("Player").audio.pitch = 1;
         }
-        // Releasing w alone resets pitch and breath. A shift release only counts while item is 1.
-        if(Input.GetKeyUp("w") || (Input.GetKeyUp("left shift") && Player.item == 1))
+        // Releasing w or either shift key resets pitch and breath.
+        if(Input.GetKeyUp("w") || Input.GetKeyUp("left shift") || Input.GetKeyUp("right shift"))
         {
             GameObject.Find("Player").audio.pitch = 0.75F;
             // Clearing the flag ends every running DrainStamina loop after its current wait.

@@ -4,9 +4,9 @@ using UnityEngine;
 [Serializable]
 public class takelockpick : MonoBehaviour
 {
-    void OnTriggerEnter(Collider other)
+    void OnTriggerStay(Collider other)
     {
-        // Destroys only if e goes down on the same frame the player enters the trigger.
+        // Destroys when e goes down while the player stands in the trigger.
         if(other.gameObject.tag=="Player" && Input.GetKeyDown("e"))
             UnityEngine.Object.Destroy(gameObject);
     }

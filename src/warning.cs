@@ -12,12 +12,13 @@ public class warning : MonoBehaviour
 	
 	internal int fadeDir = -1;
 	/// <summary>
-	/// Starts opaque and fades at 0.2 per second, so it clears in about 5 seconds. Clamp01 then
-	/// holds it at 0.
+	/// Starts opaque and fades at 0.2 per second, once a frame on repaint, so it clears in about 5
+	/// seconds. Clamp01 then holds it at 0.
 	/// </summary>
 	public virtual void OnGUI ()
 	{
-		alpha += fadeDir*fadeSpeed*Time.deltaTime;
+		if (Event.current.type == EventType.Repaint)
+			alpha += fadeDir*fadeSpeed*Time.deltaTime;
 		
 		alpha = Mathf.Clamp01(alpha);
 		

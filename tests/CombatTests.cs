@@ -95,6 +95,8 @@ public class CombatTests : SceneTest
         Assert.Equal(new Vector3(0, 0, -19.792f), runner.transform.position);
         Assert.Equal(WrapMode.Loop, runner.animation["run"].wrapMode);
         Assert.True(beholder.transform.position.z < 20);
+        Frames(100);
+        Assert.InRange(warrior.rigidbody.velocity.magnitude, 3.9f, 4.3f);
     }
 
     [Fact]
@@ -200,6 +202,10 @@ public class CombatTests : SceneTest
         }
         Assert.All(gear, name => Assert.True(GameObject.Find(name) == null));
         Assert.All(skeletons, s => Assert.True(s != null));
+        // Once the die clip is over, it is not started again.
+        for (int i = 0; i < 5; i++) GameObject.Find("skeletonNormal" + Suffix(i)).animation.Stop("die");
+        EngineHost.Frame();
+        for (int i = 0; i < 5; i++) Assert.False(GameObject.Find("skeletonNormal" + Suffix(i)).animation.IsPlaying("die"));
         Frames(50);
         Assert.All(skeletons, s => Assert.True(s == null));
     }

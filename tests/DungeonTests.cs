@@ -28,7 +28,9 @@ public class DungeonTests : SceneTest
                 var crystal = Obj("crystal", 40 + i * 2);
                 crystal.AddComponent<Collider>();
                 crystal.AddComponent<AudioSource>();
-                return crystal.AddComponent(type);
+                var script = crystal.AddComponent(type);
+                type.GetField("clip").SetValue(script, Clip("shatter"));
+                return script;
             }).ToArray();
         ambient.Play();
         MoveTo(player, 10);
@@ -77,6 +79,7 @@ public class DungeonTests : SceneTest
         Assert.Equal(50, Player.glory);
         Frames(100);
         Assert.True(beholder == null && boss == null);
+        Assert.Equal(50, Player.glory);
     }
 
     [Fact]

@@ -81,13 +81,10 @@ public class LevelTests : SceneTest
         EngineHost.Frame();
         Assert.Equal("credits", Application.loadedLevelName);
 
-        Player.spawn = 6;
-        var hero = Hero(0, 1);
-        hero.maxFlyDistance = 100;
         Obj("playerSpawn").AddComponent<playerSpawn>();
+        var hero = Hero(0, 1);
         playerSpawn.spawnPoint = 3;
         EngineHost.Frame();
-        Assert.Equal(6, Player.spawn);
         Assert.Equal(new Vector3(-22.5f, 3.3f, 3.5f), hero.transform.position);
         Assert.Equal(0, playerSpawn.spawnPoint);
 

@@ -28,7 +28,7 @@ public class MovementTests : SceneTest
         sprint.sprintBreath.Play();
         Frames(30, "w", "left shift");
         Assert.Equal(6f, motor.movement.maxForwardSpeed);
-        Assert.True(sprint.playerStamina < 100);
+        Assert.Equal(99.8f, sprint.playerStamina, 3);
         EngineHost.Frame();
         Assert.False(sprint.sprintBreath.isPlaying);
         float stamina = sprint.playerStamina;
@@ -156,6 +156,7 @@ public class MovementTests : SceneTest
         camera.AddComponent<Camera>();
         var under = camera.AddComponent<Underwater2>();
         under.noSkybox = new Material { name = "none" };
+        RenderSettings.fog = true;
         EngineHost.Frame();
         Assert.Equal(new Color(0, 0.4f, 0.7f, 1), camera.camera.backgroundColor);
         MoveTo(camera, 0, 20);
@@ -163,7 +164,7 @@ public class MovementTests : SceneTest
         Assert.Equal((0.04f, new Color(0, 0.4f, 0.7f, 0.6f)), (RenderSettings.fogDensity, RenderSettings.fogColor));
         Assert.Same(under.noSkybox, RenderSettings.skybox);
         MoveTo(camera, 0, 40);
-        Assert.False(RenderSettings.fog);
+        Assert.True(RenderSettings.fog);
         Assert.Equal((0.011f, fog), (RenderSettings.fogDensity, RenderSettings.fogColor));
         Assert.Same(sky, RenderSettings.skybox);
     }

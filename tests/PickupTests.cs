@@ -28,14 +28,14 @@ public class PickupTests : SceneTest
         Frames(60);
         Trigger<treasure>("treasure", 10).clip = Clip("coins");
         var chest = Trigger<treasure2>("treasure2", 20);
+        chest.clip = Clip("chest");
         MoveTo(player, 10);
         EngineHost.Frame();
         Assert.True(GameObject.Find("treasure") == null);
         Assert.Equal(new Vector3(-20.5f, 2.98f, 12.8f), GameObject.Find("One shot audio").transform.position);
+        Frames(60);
         MoveTo(player, 20);
-        Assert.True(chest.audio.isPlaying);
-        EngineHost.Frame();
-        Assert.True(chest == null);
+        Assert.True(chest == null && GameObject.Find("One shot audio").audio.clip.name == "chest");
     }
 
     [Fact]
@@ -58,9 +58,8 @@ public class PickupTests : SceneTest
 
         var take = Trigger<takelockpick>("takelockpick", 20);
         MoveTo(player, 20);
-        MoveTo(player, 0);
+        EngineHost.Frame();
         Assert.True(take != null);
-        player.transform.position = new Vector3(20, 0, 0);
         EngineHost.Frame("e");
         EngineHost.Frame();
         Assert.True(take == null);

@@ -72,5 +72,11 @@ public class PlayerTests : SceneTest
         Assert.True(GameObject.Find("Torch") == null);
         MoveTo(GameObject.Find("Player"), 0, 5.1f);
         Assert.Equal(0, Player.playerHealth);
+
+        // Spawn 6 lies above maxFlyDistance: after that death the reload keeps the scene's start.
+        Player.spawn = 6;
+        Frames(2);
+        Assert.Equal((100, 0), (Player.playerHealth, Player.spawn));
+        Assert.Equal(new Vector3(0, 0, 0), GameObject.Find("Player").transform.position);
     }
 }

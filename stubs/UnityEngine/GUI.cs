@@ -1,6 +1,7 @@
 // Stand-in for the engine's immediate-mode GUI and screen: what is drawn is recorded for the host
 // (text and rect), a button answers true in the frame the host clicks it, the slider answers the
-// value the host sets. GUIText and GUITexture are plain state.
+// value the host sets. OnGUI runs once a frame, for the repaint event. GUIText and GUITexture are
+// plain state.
 using System;
 
 namespace UnityEngine
@@ -36,6 +37,14 @@ namespace UnityEngine
 
         public static void DrawTexture(Rect position, Texture image) => Engine.Drawn.Add((image?.name ?? "", position));
     }
+
+    public class Event
+    {
+        public static Event current { get; } = new Event();
+        public EventType type => EventType.Repaint;
+    }
+
+    public enum EventType { Repaint }
 
     public static class GUILayout
     {

@@ -21,7 +21,7 @@ namespace UnityEngine
         public static Vector3 forward => new Vector3(0, 0, 1);
 
         internal float this[int i] => i == 0 ? x : i == 1 ? y : z;
-        internal float magnitude => MathF.Sqrt(x * x + y * y + z * z);
+        public float magnitude => MathF.Sqrt(x * x + y * y + z * z);
         internal Vector3 normalized => magnitude > 1e-6f ? this / magnitude : zero;
 
         public static Vector3 operator +(Vector3 a, Vector3 b) => new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);

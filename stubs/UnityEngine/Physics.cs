@@ -1,5 +1,5 @@
 // Stand-in for the engine's physics: box colliders centred on their transform, the character
-// controller, rigidbodies moved by their velocity, raycasts and trigger enter/exit messages.
+// controller, rigidbodies moved by their velocity, raycasts and trigger enter/stay/exit messages.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -86,7 +86,8 @@ namespace UnityEngine
         internal static void Reset() => touching.Clear();
 
         /// Moves rigidbodies by their velocity, then sends trigger enter and exit messages to both
-        /// objects of each pair whose boxes started or stopped overlapping.
+        /// objects of each pair whose boxes started or stopped overlapping, and stay messages on the
+        /// later steps while they overlap.
         internal static void Step()
         {
             foreach (var body in Engine.Live().SelectMany(o => o.components.OfType<Rigidbody>()).ToList())
@@ -99,7 +100,15 @@ namespace UnityEngine
                     Collider a = colliders[i], b = colliders[j];
                     if (a.gameObject == b.gameObject || !a.isTrigger && !b.isTrigger) continue;
                     bool now = a.Overlaps(b);
-                    if (now == touching.Contains((a, b))) continue;
+                    if (now == touching.Contains((a, b)))
+                    {
+                        if (now)
+                        {
+                            a.gameObject.SendMessage("OnTriggerStay", b, SendMessageOptions.DontRequireReceiver);
+                            b.gameObject.SendMessage("OnTriggerStay", a, SendMessageOptions.DontRequireReceiver);
+                        }
+                        continue;
+                    }
                     if (now) touching.Add((a, b));
                     else touching.Remove((a, b));
                     string message = now ? "OnTriggerEnter" : "OnTriggerExit";
