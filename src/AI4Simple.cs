@@ -41,9 +41,8 @@ public class AI4Simple : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool isTrue = true;
 		Distance = Vector3.Distance(Target.position, base.transform.position);
-		if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", Distance, lookAtDistance)) && aggro == isTrue)
+		if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", Distance, lookAtDistance)) && aggro)
 		{
 			lookAt();
 		}
@@ -53,7 +52,7 @@ public class AI4Simple : MonoBehaviour
 		}
 		// Runs after the yellow and green steps so that red wins. Once set, shouldMove stays true
 		// until damageTarget or a Player trigger clears it.
-		if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", Distance, attackRange)) && aggro == isTrue)
+		if (RuntimeServices.ToBool(RuntimeServices.InvokeBinaryOperator("op_LessThan", Distance, attackRange)) && aggro)
 		{
 			base.renderer.material.color = Color.red;
 			shouldMove = true;
@@ -64,7 +63,7 @@ public class AI4Simple : MonoBehaviour
 		{
 			damageTarget();
 		}
-		if (shouldMove == isTrue)
+		if (shouldMove)
 		{
 			GameObject.Find("skeletonNormal4").animation.Play("run");
 			base.transform.Translate(Vector3.forward * moveSpeed * Time.deltaTime);

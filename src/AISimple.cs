@@ -29,15 +29,14 @@ public class AISimple : MonoBehaviour
 
     public virtual void Update()
     {
-        var attak = true;
         Distance = Vector3.Distance(Target.position, transform.position);
         // Distance is typed object, so each comparison goes through the Boo runtime's dynamic
         // operators and ToBool turns the result into a condition.
-        if (Runtime.RuntimeServices.ToBool(Runtime.RuntimeServices.InvokeBinaryOperator("op_LessThan", Distance, lookAtDistance)) && aggro == attak)
+        if (Runtime.RuntimeServices.ToBool(Runtime.RuntimeServices.InvokeBinaryOperator("op_LessThan", Distance, lookAtDistance)) && aggro)
             lookAt();
 		if (Runtime.RuntimeServices.ToBool(Runtime.RuntimeServices.InvokeBinaryOperator("op_GreaterThan", Distance, lookAtDistance)))
 			renderer.material.color = Color.green;
-        if (Runtime.RuntimeServices.ToBool(Runtime.RuntimeServices.InvokeBinaryOperator("op_LessThan", Distance, attackRange)) && aggro == attak)
+        if (Runtime.RuntimeServices.ToBool(Runtime.RuntimeServices.InvokeBinaryOperator("op_LessThan", Distance, attackRange)) && aggro)
             {
 			// This runs after lookAt in the same frame, so inside attackRange red overrides
 			// yellow.
@@ -52,7 +51,7 @@ public class AISimple : MonoBehaviour
             {
             	damageTarget();
             }
-        if (shouldMove == attak)
+        if (shouldMove)
             {
              GameObject.Find("skeletonNormal").animation.Play("run");
              transform.Translate(Vector3.forward * moveSpeed * Time.deltaTime);    

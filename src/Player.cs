@@ -126,36 +126,31 @@ public class Player : MonoBehaviour
         // use the scene's own start point.
         if (spawn == 2)
         {
-            var player1 = GameObject.Find("Player");
-            player1.transform.localPosition
+            GameObject.Find("Player").transform.localPosition
                 = new UnityEngine.Vector3(11.5f, 2.5f, -1.4f);
             spawn = 0;
         }
         if (spawn == 3)
         {
-            var player2 = GameObject.Find("Player");
-            player2.transform.localPosition
+            GameObject.Find("Player").transform.localPosition
                 = new UnityEngine.Vector3(1.5f, 2.5f, 2.5f);
             spawn = 0;
         }
         if (spawn == 4)
         {
-            var player3 = GameObject.Find("Player");
-            player3.transform.localPosition
+            GameObject.Find("Player").transform.localPosition
                 = new UnityEngine.Vector3(-22.5f, 3.3f, 20f);
             spawn = 0;
         }
         if (spawn == 5)
         {
-            var player4 = GameObject.Find("Player");
-            player4.transform.localPosition
+            GameObject.Find("Player").transform.localPosition
                 = new UnityEngine.Vector3(21.8f, 2.15f, -23.1f);
             spawn = 0;
         }
         if (spawn == 6)
         {
-            var player5 = GameObject.Find("Player");
-            player5.transform.localPosition
+            GameObject.Find("Player").transform.localPosition
                 = new UnityEngine.Vector3(-2.2f, 27.03f, 5f);
             spawn = 0;
         }
@@ -175,7 +170,6 @@ public class Player : MonoBehaviour
 
     public virtual void Update()
     {
-        bool what = true;
         // Leaving the band between maxFallDistance and maxFlyDistance kills the player. With the
         // defaults, that means y ≤ -12 or y ≥ 5.1 in world space.
         if (transform.position.y <= maxFallDistance)
@@ -204,7 +198,7 @@ public class Player : MonoBehaviour
             invMsg.enabled = false;
         // Left Alt + Z toggles the HUD, using the crosshair's state as the reference. The else-if
         // lets only one branch run per key press.
-        if (GameObject.Find("crosshair").guiTexture.enabled == what && Input.GetKey(KeyCode.LeftAlt) && Input.GetKeyDown(KeyCode.Z))
+        if (GameObject.Find("crosshair").guiTexture.enabled && Input.GetKey(KeyCode.LeftAlt) && Input.GetKeyDown(KeyCode.Z))
         {
             GameObject.Find("crosshair").guiTexture.enabled = false;
             ((Player)(
@@ -213,7 +207,7 @@ public class Player : MonoBehaviour
                 = false;
             GameObject.Find("crouching").guiTexture.enabled = false;
         }
-        else if (GameObject.Find("crosshair").guiTexture.enabled != what && Input.GetKey(KeyCode.LeftAlt) && Input.GetKeyDown(KeyCode.Z))
+        else if (!GameObject.Find("crosshair").guiTexture.enabled && Input.GetKey(KeyCode.LeftAlt) && Input.GetKeyDown(KeyCode.Z))
         {
             GameObject.Find("crosshair").guiTexture.enabled = true;
             ((Player)(

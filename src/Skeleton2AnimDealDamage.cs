@@ -9,7 +9,6 @@ public class Skeleton2AnimDealDamage : MonoBehaviour
 	/// blocking.
 	/// </summary>
 	public void performSkeletonDamage(){
-		bool blocking = true;
 		// The two conditions exclude each other, so at most one branch runs per call.
 		if(((Skeleton2AI)GameObject.Find("skeleton2").GetComponent(typeof(Skeleton2AI))).health > 0 && !((AI2Simple)GameObject.Find("Cube Enemy2").GetComponent(typeof(AI2Simple))).block)
         {
@@ -17,7 +16,7 @@ public class Skeleton2AnimDealDamage : MonoBehaviour
 			GameObject.Find("Main Camera").audio.Play();
 			Player.playerHealth -= 24;
 		}
-		if((((Skeleton2AI)GameObject.Find("skeleton2").GetComponent(typeof(Skeleton2AI))).health > 0) && (((AI2Simple)GameObject.Find("Cube Enemy2").GetComponent(typeof(AI2Simple))).block == blocking))
+		if((((Skeleton2AI)GameObject.Find("skeleton2").GetComponent(typeof(Skeleton2AI))).health > 0) && (((AI2Simple)GameObject.Find("Cube Enemy2").GetComponent(typeof(AI2Simple))).block))
 		{
 			GameObject.Find("Melee").audio.Play();
 			audio.Play();

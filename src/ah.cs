@@ -17,29 +17,27 @@ public class ah : MonoBehaviour {
     
      void  Update (){
      
-     // play is always true, so these checks test aggro and shouldMove directly.
-     var play = true;
         
         
         Distance = Vector3.Distance(player.position, transform.position);
         
         
         
-        if ((float)Distance < lookAtDistance && aggro == play)
+        if ((float)Distance < lookAtDistance && aggro)
        transform.LookAt (player);
        
-       if ((float)Distance < attackRange  && aggro == play)
+       if ((float)Distance < attackRange  && aggro)
                 shouldMove = true;
                 
          // This runs after the attack check. With the default equal ranges of 10, being inside
          // both leaves shouldMove false.
          if ((float)Distance < damageRange)
                damageTarget ();  
-         if (shouldMove == play){
-         var nom = 0.24f;
+         if (shouldMove){
+         var thrust = 0.24f;
          // VelocityChange adds 0.24 to the velocity every frame, ignoring mass and not scaled by
          // deltaTime.
-         rigidbody.AddRelativeForce(Vector3.forward * nom, ForceMode.VelocityChange);
+         rigidbody.AddRelativeForce(Vector3.forward * thrust, ForceMode.VelocityChange);
         
          
          }

@@ -18,13 +18,11 @@ public class beholderAI : MonoBehaviour {
     
      void  Update (){
      
-        var block = true;
      Distance = Vector3.Distance(Target.position, transform.position); 
     	
      if((float)Distance < lookAtDistance)
                lookAt();
-     // block is always true, so this moves forward whenever shouldMove is set.
-     if (shouldMove == block )
+     if (shouldMove)
                     transform.Translate(Vector3.forward * moveSpeed * Time.deltaTime);
 					
 					

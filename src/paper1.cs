@@ -25,7 +25,6 @@ public class paper1 : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool flag = true;
         if (enter)
         {
             GUI.Label(new Rect((float)(Screen.width / 2 - 75), (float)(Screen.height - 100), (float)150, (float)30), "Press 'E' to interact");
@@ -39,7 +38,7 @@ public class paper1 : MonoBehaviour
                 Player.glory = Player.glory + 15;
                 readed = true;
             }
-            else if (Input.GetKeyDown(KeyCode.E) && readed == flag && Event.current.type == EventType.Repaint)
+            else if (Input.GetKeyDown(KeyCode.E) && readed && Event.current.type == EventType.Repaint)
             {
                 audio.PlayOneShot(clip, 0.5f);
                 theGuiObject.enabled = true;
