@@ -222,7 +222,7 @@ public class Player : MonoBehaviour
         {
             GetComponent<AudioSource>().PlayOneShot(sound);
             playerHealth = 0;
-            Application.LoadLevel((int)Application.loadedLevel);
+            Application.LoadLevel(Application.loadedLevel);
         }
     }
 }

@@ -30,7 +30,7 @@ public class enterYonnels : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter(Collider other)
     {
-        if ((((Component)other).gameObject.tag == "Player"))
+        if (other.gameObject.tag == "Player")
         {
             enter = true;
         }
@@ -38,7 +38,7 @@ public class enterYonnels : MonoBehaviour
 
     public virtual void OnTriggerExit(Collider other)
     {
-        if ((((Component)other).gameObject.tag == "Player"))
+        if (other.gameObject.tag == "Player")
         {
             enter = false;
         }
@@ -58,7 +58,7 @@ public class enterYonnels : MonoBehaviour
         while (this.timer < this.displayTime)
         {
             this.timer += UnityEngine.Time.deltaTime;
-            yield return (object)null;
+            yield return null;
         }
         this.timerActive = false;
     }

@@ -40,7 +40,7 @@ public class exit1 : MonoBehaviour
         while (this.timer < this.displayTime)
         {
             this.timer += UnityEngine.Time.deltaTime;
-            yield return (object)null;
+            yield return null;
         }
         this.timerActive = false;
     }
@@ -50,7 +50,7 @@ public class exit1 : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider other)
     {
-        if ((((Component)other).gameObject.tag == "Player"))
+        if (other.gameObject.tag == "Player")
         {
             enter = true;
         }
@@ -58,7 +58,7 @@ public class exit1 : MonoBehaviour
 
     public virtual void OnTriggerExit(Collider other)
     {
-        if ((((Component)other).gameObject.tag == "Player"))
+        if (other.gameObject.tag == "Player")
         {
             enter = false;
             // The locked message shown from OnGUI is hidden only here, on leaving.

@@ -17,7 +17,7 @@ public class exit1_3 : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider other)
     {
-        if ((((Component)other).gameObject.tag == "Player"))
+        if (other.gameObject.tag == "Player")
         {
             enter = true;
         }
@@ -25,7 +25,7 @@ public class exit1_3 : MonoBehaviour
 
     public virtual void OnTriggerExit(Collider other)
     {
-        if ((((Component)other).gameObject.tag == "Player"))
+        if (other.gameObject.tag == "Player")
         {
             enter = false;
         }

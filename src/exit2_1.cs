@@ -18,7 +18,7 @@ if(Input.GetKeyDown ("e") && enter)
 {
 audio.PlayOneShot (clip2, 0.95f);
 // Sets the local position, which equals the world position only when Player has no parent.
-GameObject.Find ("Player").transform.localPosition = new Vector3 ((float)24.3, (float)2, (float)87);
+GameObject.Find ("Player").transform.localPosition = new Vector3 (24.3f, 2, 87);
 }
 }
 

@@ -19,7 +19,7 @@ if(Input.GetKeyDown ("e") && enter)
 {
 audio.PlayOneShot (clip2, 0.95f);
 // Sets the local position, which equals the world position only when Player has no parent.
-GameObject.Find ("Player").transform.localPosition = new Vector3 ((float)-24, (float)2, (float)-13.5);
+GameObject.Find ("Player").transform.localPosition = new Vector3 (-24, 2, -13.5f);
 }
 }
 

@@ -32,7 +32,7 @@ public class exit3to1 : MonoBehaviour
         while (this.timer < this.displayTime)
         {
             this.timer += UnityEngine.Time.deltaTime;
-            yield return (object)null;
+            yield return null;
         }
         this.timerActive = false;
     }
@@ -42,7 +42,7 @@ public class exit3to1 : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider other)
     {
-        if ((((Component)other).gameObject.tag == "Player"))
+        if (other.gameObject.tag == "Player")
         {
             enter = true;
         }
@@ -50,7 +50,7 @@ public class exit3to1 : MonoBehaviour
 
     public virtual void OnTriggerExit(Collider other)
     {
-        if ((((Component)other).gameObject.tag == "Player"))
+        if (other.gameObject.tag == "Player")
         {
             enter = false;
         }

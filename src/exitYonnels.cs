@@ -27,7 +27,7 @@ public class exitYonnels : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider other)
     {
-        if ((((Component)other).gameObject.tag == "Player"))
+        if (other.gameObject.tag == "Player")
         {
             enter = true;
         }
@@ -35,7 +35,7 @@ public class exitYonnels : MonoBehaviour
 
     public virtual void OnTriggerExit(Collider other)
     {
-        if ((((Component)other).gameObject.tag == "Player"))
+        if (other.gameObject.tag == "Player")
         {
             enter = false;
         }
@@ -55,7 +55,7 @@ public class exitYonnels : MonoBehaviour
         while (this.timer < this.displayTime)
         {
             this.timer += UnityEngine.Time.deltaTime;
-            yield return (object)null;
+            yield return null;
         }
         this.timerActive = false;
     }

@@ -11,7 +11,7 @@ public class gettorch : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter(Collider other)
     {
-        if ((((Component)other).gameObject.tag == "Player"))
+        if (other.gameObject.tag == "Player")
         {
             UnityEngine.GameObject torch
                 = GameObject.Find("Torch");
@@ -22,7 +22,7 @@ public class gettorch : MonoBehaviour
             // Persists across loads, so later scenes start with the torch in hand.
             Player.item = 1;
             theGuiObject.enabled = false;
-            UnityEngine.Object.Destroy(((Component)this).gameObject);
+            UnityEngine.Object.Destroy(gameObject);
         }
     }
 }

@@ -90,7 +90,7 @@ public class gui : MonoBehaviour
             GUI.Label(
                 new Rect(Screen.width / 2 - 25, 300f, 140f, 32f),
                 ((QualitySettings.names)[
-                        (int)QualitySettings.GetQualityLevel()
+                        QualitySettings.GetQualityLevel()
                     ])
             );
             if (GUI.Button(new Rect(Screen.width / 2 + 45, 300f, 40f, 32f), " > "))

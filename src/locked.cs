@@ -31,7 +31,7 @@ public class locked : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider other)
     {
-        if ((((Component)other).gameObject.tag == "Player"))
+        if (other.gameObject.tag == "Player")
         {
             enter = true;
         }
@@ -42,7 +42,7 @@ public class locked : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerExit(Collider other)
     {
-        if ((((Component)other).gameObject.tag == "Player"))
+        if (other.gameObject.tag == "Player")
         {
             enter = false;
             theGuiObject.enabled = false;

@@ -27,7 +27,7 @@ public class paper1 : MonoBehaviour
     {
         if (enter)
         {
-            GUI.Label(new Rect((float)(Screen.width / 2 - 75), (float)(Screen.height - 100), (float)150, (float)30), "Press 'E' to interact");
+            GUI.Label(new Rect(Screen.width / 2 - 75, Screen.height - 100, 150, 30), "Press 'E' to interact");
             // Only the first read awards 15 glory and sets readed; later presses show the note
             // again without any reward. A press is handled on the frame's repaint alone.
             if (Input.GetKeyDown(KeyCode.E) && !readed && Event.current.type == EventType.Repaint)

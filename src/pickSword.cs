@@ -27,7 +27,7 @@ public class pickSword : MonoBehaviour
     {
         Player.weapon = 1;
         firstSword.SetActive(true);
-        AudioSource.PlayClipAtPoint(clip, new Vector3((float)-7.1, (float)0.88, (float)92.86), 0.35f);
+        AudioSource.PlayClipAtPoint(clip, new Vector3(-7.1f, 0.88f, 92.86f), 0.35f);
         Destroy(gameObject);
     }
 

@@ -30,7 +30,7 @@ public class sprintingS : MonoBehaviour
         ch = (CharacterController)GetComponent(typeof(CharacterController));
         // Standing height is captured once. Crouching targets half of it, and standing returns to
         // it.
-        height = (float)ch.height;
+        height = ch.height;
     }
     
     void Update()
