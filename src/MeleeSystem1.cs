@@ -32,14 +32,14 @@ public class MeleeSystem1 : MonoBehaviour
         }
         if (Input.GetButtonDown("Interact"))
         {
-            var hit1 = default(RaycastHit);
-            if (Physics.Raycast(transform.position, transform.TransformDirection(Vector3.forward), out hit1))
+            var hit = default(RaycastHit);
+            if (Physics.Raycast(transform.position, transform.TransformDirection(Vector3.forward), out hit))
             {
-                distance = hit1.distance;
+                distance = hit.distance;
                 // Interact uses the same 3-unit reach and passes damage as the ApplyPicking
                 // argument.
                 if (!(distance >= max_distance))
-                    hit1.transform.SendMessage("ApplyPicking", damage, SendMessageOptions.DontRequireReceiver);
+                    hit.transform.SendMessage("ApplyPicking", damage, SendMessageOptions.DontRequireReceiver);
             }
         }
         // Blocking only plays the animation. No state is set here.

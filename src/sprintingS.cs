@@ -88,8 +88,8 @@ public class sprintingS : MonoBehaviour
             AI5Simple aiScript5 = (AI5Simple)GameObject.Find("Cube Enemy5").GetComponent(typeof(AI5Simple));
             aiScript5.lookAtDistance = 5; aiScript5.attackRange = 3.5f;
             
-            CharacterMotor pNoJump = (CharacterMotor)GameObject.Find("Player").GetComponent(typeof(CharacterMotor));
-            pNoJump.jumping.enabled = false;
+            CharacterMotor playerMotor = (CharacterMotor)GameObject.Find("Player").GetComponent(typeof(CharacterMotor));
+            playerMotor.jumping.enabled = false;
         }
         
         // Set speed to what we determined above
@@ -149,8 +149,8 @@ public class sprintingS : MonoBehaviour
             AI5Simple aiScript5 = (AI5Simple)GameObject.Find("Cube Enemy5").GetComponent(typeof(AI5Simple));
             aiScript5.lookAtDistance = 8; aiScript5.attackRange = 6.5f;
             
-            CharacterMotor pNoJump = (CharacterMotor)GameObject.Find("Player").GetComponent(typeof(CharacterMotor));
-            pNoJump.jumping.enabled = true;
+            CharacterMotor playerMotor = (CharacterMotor)GameObject.Find("Player").GetComponent(typeof(CharacterMotor));
+            playerMotor.jumping.enabled = true;
         }
     }
 

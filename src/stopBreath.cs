@@ -1,7 +1,6 @@
 using UnityEngine;
 
 
-using System.Timers;
 
 [System.Serializable]
 public class stopBreath : MonoBehaviour

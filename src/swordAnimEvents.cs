@@ -28,20 +28,20 @@ public class swordAnimEvents : MonoBehaviour
 		((AI4Simple)(GameObject.Find("Cube Enemy4").GetComponent(typeof(AI4Simple)))).block = false;
 		((AI5Simple)(GameObject.Find("Cube Enemy5").GetComponent(typeof(AI5Simple)))).block = false;
 						
-						RaycastHit _hit_;
+						RaycastHit hit;
 						
 						// The ray goes from melee along its local forward. Only the nearest hit
 						// counts, so anything in front shields the target.
-						if(Physics.Raycast(melee.transform.position,melee.transform.TransformDirection(Vector3.forward),out _hit_))
+						if(Physics.Raycast(melee.transform.position,melee.transform.TransformDirection(Vector3.forward),out hit))
 						{
-							distance = _hit_.distance;
+							distance = hit.distance;
 							// A hit at 2.9 with max_distance 3 deals damage, while one at 3 or
 							// farther does nothing.
 							if(distance < max_distance)
 							{
 								// DontRequireReceiver lets the swing hit walls and props that have
 								// no ApplyDamage without raising an error.
-								_hit_.transform.SendMessage("ApplyDamage",damage,SendMessageOptions.DontRequireReceiver);
+								hit.transform.SendMessage("ApplyDamage",damage,SendMessageOptions.DontRequireReceiver);
 							}
 						}
 	}
