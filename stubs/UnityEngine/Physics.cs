@@ -99,19 +99,11 @@ namespace UnityEngine
                 {
                     Collider a = colliders[i], b = colliders[j];
                     if (a.gameObject == b.gameObject || !a.isTrigger && !b.isTrigger) continue;
-                    bool now = a.Overlaps(b);
-                    if (now == touching.Contains((a, b)))
-                    {
-                        if (now)
-                        {
-                            a.gameObject.SendMessage("OnTriggerStay", b, SendMessageOptions.DontRequireReceiver);
-                            b.gameObject.SendMessage("OnTriggerStay", a, SendMessageOptions.DontRequireReceiver);
-                        }
-                        continue;
-                    }
+                    bool now = a.Overlaps(b), was = touching.Contains((a, b));
+                    if (!now && !was) continue;
                     if (now) touching.Add((a, b));
                     else touching.Remove((a, b));
-                    string message = now ? "OnTriggerEnter" : "OnTriggerExit";
+                    string message = now == was ? "OnTriggerStay" : now ? "OnTriggerEnter" : "OnTriggerExit";
                     a.gameObject.SendMessage(message, b, SendMessageOptions.DontRequireReceiver);
                     b.gameObject.SendMessage(message, a, SendMessageOptions.DontRequireReceiver);
                 }
