@@ -29,7 +29,8 @@ public class beholderAI : MonoBehaviour {
 					
 					 // Each crystal takes 500, so the starting 2500 reaches zero after five
 					 // crystals. Death then undoes the trap: music, ceiling, enemy aggro and the
-					 // trap flag are restored and glory rises by 50.
+					 // trap flag are restored, the trap is turned off so it cannot spring again
+					 // while the boss plays its die clip, and glory rises by 50.
 					 if (health <= 0)
 		{
 		Death();
@@ -55,6 +56,7 @@ public class beholderAI : MonoBehaviour {
 	 	( (AI5Simple) GameObject.Find("Cube Enemy5").GetComponent(typeof(AI5Simple))).aggro = true;
              
        ( (activateTrap) GameObject.Find("startBattle").GetComponent(typeof(activateTrap))).notTrapped = true;
+       ( (activateTrap) GameObject.Find("startBattle").GetComponent(typeof(activateTrap))).enabled = false;
        
        Player.glory += 50;
 		

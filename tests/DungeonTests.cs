@@ -67,6 +67,7 @@ public class DungeonTests : SceneTest
         EngineHost.Frame();
         Assert.True(crystals[0] == null);
         Assert.Equal(2000, beholder.health);
+        MoveTo(player, 10);
         for (int i = 0; i < 10; i++)
             foreach (var crystal in crystals.Skip(1)) crystal.SendMessage("ApplyDamage", 25);
         EngineHost.Frame();
@@ -80,6 +81,8 @@ public class DungeonTests : SceneTest
         Frames(100);
         Assert.True(beholder == null && boss == null);
         Assert.Equal(50, Player.glory);
+        Assert.True(trap.notTrapped && ceiling.animation.IsPlaying("ceiling2-up"));
+        Assert.True(ambient.isPlaying && !battle.isPlaying && !Drew("SUMMONED BEHOLDER \n "));
     }
 
     [Fact]
